@@ -285,6 +285,13 @@ namespace SagaSixVikings
             return ZDOMan.instance.GetZDO(id) != null;
         }
 
+        private void Devoir(List<int> niveaux)
+        {
+            // Level 2 (one star) is owed under CleEtoiles1, level 3 and up (two stars) under CleEtoiles2.
+            foreach (int niveau in niveaux)
+                etoilesDues[niveau >= 3 ? 1 : 0]++;
+        }
+
         private void Crediter()
         {
             Player joueur = Player.m_localPlayer;
