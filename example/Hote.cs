@@ -14,7 +14,6 @@ namespace Example
         // BepInEx's object, which outlives every world.
         private static readonly GameObject Chargeur = new GameObject();
         private const float Image = 0.02f;
-        private const float Sante = 100f;
 
         private readonly Terminal console = new Terminal();
         // One monster a name, until it dies.
@@ -89,9 +88,10 @@ namespace Example
                         : mots[2] == "moi" ? perso
                         : mots[2] == "joueur" ? new Player(mots[3], 0, Heightmap.Biome.None)
                         : Monstre(mots[2], int.Parse(mots[3]));
-                    Frapper(perso, perso.m_health, type, tueur);
+                    float sante = perso.m_health;
+                    Frapper(perso, sante, type, tueur);
                     // The character rises again.
-                    perso.m_health = Sante;
+                    perso.m_health = sante;
                     break;
                 case "attendre":
                     return float.Parse(mots[1], CultureInfo.InvariantCulture);
@@ -112,7 +112,7 @@ namespace Example
             return monstre;
         }
 
-        private static void Frapper(Character cible, float degats, HitData.HitType type, Character attaquant)
+        public static void Frapper(Character cible, float degats, HitData.HitType type, Character attaquant)
         {
             var coup = new HitData { m_hitType = type, m_damage = degats };
             coup.SetAttacker(attaquant);

@@ -108,7 +108,7 @@ namespace BepInEx.Configuration
             }
         }
 
-        /// <summary>A value already in the file wins over the default; the file is then written.</summary>
+        /// <summary>A value already in the file wins over the default; a setting the file lacks is written to it.</summary>
         public ConfigEntry<T> Bind<T>(string section, string key, T defaultValue, string description)
         {
             ConfigEntry<T> entree = entrees.OfType<ConfigEntry<T>>().FirstOrDefault(e => e.Section == section && e.Key == key);
@@ -117,13 +117,14 @@ namespace BepInEx.Configuration
             entree = new ConfigEntry<T>(this, section, key, defaultValue, description);
             Dictionary<string, string> valeurs;
             string texte;
+            entrees.Add(entree);
             if (lus.TryGetValue(section, out valeurs) && valeurs.TryGetValue(key, out texte))
             {
                 try { entree.Lire(texte); }
                 catch (FormatException) { }
             }
-            entrees.Add(entree);
-            Save();
+            else
+                Save();
             return entree;
         }
 

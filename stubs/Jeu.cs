@@ -247,7 +247,7 @@ public class ZDOMan
 public class Character
 {
     public string m_name;
-    public int m_level = 1;
+    public int m_level;
     public int m_bossNumber;
     public bool m_tamed;
     public float m_health = 100f;

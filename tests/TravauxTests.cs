@@ -120,9 +120,9 @@ public class TravauxTests : IClassFixture<Chargement>
     {
         Hote hote = Jouer("perso Egil 0 Swamp", "touche Eikthyr 3", "tue Eikthyr 1");
         var loup = new Character("Loup", 3) { m_tamed = true };
-        Frapper(loup, 1000f, Player.m_localPlayer);
+        Hote.Frapper(loup, 1000f, HitData.HitType.PlayerHit, Player.m_localPlayer);
         // A Troll that someone else hits and kills.
-        Frapper(new Character("Troll", 3), 1000f, null);
+        Hote.Frapper(new Character("Troll", 3), 1000f, HitData.HitType.PlayerHit, null);
         Continuer(hote, "attendre 1");
         Assert.Empty(Player.m_localPlayer.m_customData);
         Assert.Equal(1f, Game.instance.GetPlayerProfile().m_playerStats[0].m_stats[PlayerStatType.BossKills]);
@@ -137,21 +137,14 @@ public class TravauxTests : IClassFixture<Chargement>
         Assert.Empty(Player.m_localPlayer.m_customData);
 
         var troll = new Character("Troll", 3);
-        Frapper(troll, 1f, Player.m_localPlayer);
-        Frapper(troll, 1000f, Player.m_localPlayer);
+        Hote.Frapper(troll, 1f, HitData.HitType.PlayerHit, Player.m_localPlayer);
+        Hote.Frapper(troll, 1000f, HitData.HitType.PlayerHit, Player.m_localPlayer);
         Game partie = Game.instance;
         Game.instance = null;
         Continuer(hote, "attendre 1");
         Game.instance = partie;
         Continuer(hote, "attendre 1");
         Assert.Empty(Player.m_localPlayer.m_customData);
-    }
-
-    private static void Frapper(Character cible, float degats, Character attaquant)
-    {
-        var coup = new HitData { m_hitType = HitData.HitType.PlayerHit, m_damage = degats };
-        coup.SetAttacker(attaquant);
-        cible.Damage(coup);
     }
 
     [Fact]
