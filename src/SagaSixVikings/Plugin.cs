@@ -105,7 +105,7 @@ namespace SagaSixVikings
             string nomTueur = "";
             // A hit the player dealt to themselves overrides the cause taken from the hit type.
             if (assaillant == joueur)
-                cause = "SoiMeme";
+                cause = SagaTexte.CauseSoiMeme;
             else if (assaillant != null)
             {
                 Player tueur = assaillant as Player;
@@ -116,14 +116,14 @@ namespace SagaSixVikings
 
             // A monster or player cause with no killer name has nothing for {killer}, so the
             // generic lines are used.
-            if (nomTueur.Length == 0 && (cause == "Monstre" || cause == "Joueur"))
-                cause = "Defaut";
+            if (nomTueur.Length == 0 && (cause == SagaTexte.CauseMonstre || cause == SagaTexte.CauseJoueur))
+                cause = SagaTexte.CauseDefaut;
 
             List<string> lignes = SagaTexte.Decouper(textes[cause].Value);
             // An empty list for the cause falls back to the Defaut lines. If Tirer still returns
             // null, no shout is sent.
             if (lignes.Count == 0)
-                lignes = SagaTexte.Decouper(textes["Defaut"].Value);
+                lignes = SagaTexte.Decouper(textes[SagaTexte.CauseDefaut].Value);
 
             // The previous line is passed in so the draw can avoid repeating it.
             string replique = SagaTexte.Tirer(lignes, hasard, derniereReplique);

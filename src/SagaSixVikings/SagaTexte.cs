@@ -47,7 +47,7 @@ namespace SagaSixVikings
 
         public static string Libelle(string cause, bool francais = true)
         {
-            IDictionary<string, string> table = francais ? (IDictionary<string, string>)Libelles : LibellesAnglais;
+            IDictionary<string, string> table = francais ? Libelles : LibellesAnglais;
             string libelle;
             // An unknown or null cause falls back to the label of CauseDefaut, which both tables
             // must therefore hold.
@@ -123,7 +123,7 @@ namespace SagaSixVikings
             // one space, then a space before "." or "," is removed. A value that renders empty
             // thus leaves no double space, e.g. "{nom} est mort {lieu}." with an empty place gives
             // "Egil est mort.".
-            return System.Text.RegularExpressions.Regex.Replace(System.Text.RegularExpressions.Regex.Replace(
+            return Regex.Replace(Regex.Replace(
                 Jeton.Replace(modele, delegate(Match m)
                 {
                     string corps = m.Groups[1].Value;
